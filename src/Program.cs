@@ -61,11 +61,21 @@ namespace PDFDigitalSigner
                 }
                 else if (args[0] == "i")
                 {
-                    RegProg();
+                    Ret = RegProg();
+
+                    if (!Ret)
+                    {
+                        return -1;
+                    }
                 }
                 else if (args[0] == "u")
                 {
-                    UnregProg();
+                    Ret = UnregProg();
+
+                    if (!Ret)
+                    {
+                        return -1;
+                    }
                 }
                 else
                 {
@@ -79,8 +89,6 @@ namespace PDFDigitalSigner
                 }
             }
 
-            // Registration results are not checked, so "i" and "u" exit with 0 even when they
-            // fail.
             return 0;
         }
 
@@ -156,7 +164,7 @@ namespace PDFDigitalSigner
             }
         }
 
-        static void LoadSettings()
+        internal static void LoadSettings()
         {
             // The settings file is read from the executable's folder, not the working directory.
             string SettingsPath = Application.StartupPath + "\\PDFSigner.ini";
@@ -191,7 +199,7 @@ namespace PDFDigitalSigner
             return ok;
         }
 
-        static bool SignDoc(string sFilePath)
+        internal static bool SignDoc(string sFilePath)
         {
             try
             {
@@ -221,12 +229,12 @@ namespace PDFDigitalSigner
                         objPDFSign.SignaturePage = Convert.ToInt32(sPage);
                     }
 
-                    Point p = objPDFSign.DocumentProperties.DocumentPageSize(1);
+                    Point p = objPDFSign.DocumentProperties.DocumentPageSize(objPDFSign.SignaturePage);
                     // PDF page coordinates start at the bottom-left, while Top in the settings is
                     // measured down from the top edge, so y = page height - Top - Height. With an
-                    // 842-high page, Top 100 and Height 50, y is 692. Page 1's size is used
-                    // whichever page is signed. Each value must fit Int16, or the conversion
-                    // throws and signing fails.
+                    // 842-high page, Top 100 and Height 50, y is 692. The size of the signed page
+                    // is used. Each value must fit Int16, or the conversion throws and signing
+                    // fails.
                     objPDFSign.SignaturePosition = new Rectangle(Convert.ToInt16(sLeft), p.Y - Convert.ToInt16(sTop) - Convert.ToInt16(sHeight), Convert.ToInt16(sWidth), Convert.ToInt16(sHeight));
                     // An empty or missing image path throws here, so a stamp image is required
                     // even when the signature is not visible.

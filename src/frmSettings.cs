@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using PDFSignerDLL;
+using FileOps;
 
 namespace PDFDigitalSigner
 {

@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static PDFDigitalSigner.Tests.TestEnvironment;
+
+namespace PDFDigitalSigner.Tests
+{
+    public class SettingsWindowTests : IDisposable
+    {
+        public void Dispose()
+        {
+            File.Delete(HostSettings);
+        }
+
+        static Control Find(Form form, string name)
+        {
+            return form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void ApplySavesTheChangedFieldAndANewWindowShowsIt()
+        {
+            File.Delete(HostSettings);
+            using (frmSettings form = new frmSettings())
+            {
+                form.Show();
+                Assert.Equal("50", Find(form, "txtWidth").Text);
+                Assert.False(Find(form, "cmdApply").Enabled);
+
+                Find(form, "txtReason").Text = "Approved";
+                Assert.True(Find(form, "cmdApply").Enabled);
+                Assert.False(Find(form, "btnSign").Enabled);
+                ((Button)Find(form, "cmdApply")).PerformClick();
+                Assert.True(Find(form, "btnSign").Enabled);
+            }
+
+            Assert.Contains("Signing Reason=Approved", File.ReadAllLines(HostSettings));
+            using (frmSettings form = new frmSettings())
+            {
+                form.Show();
+                Assert.Equal("Approved", Find(form, "txtReason").Text);
+            }
+        }
+
+        [Fact]
+        public void AboutOpensTheAboutBoxAndOKClosesIt()
+        {
+            using (frmSettings form = new frmSettings())
+            {
+                form.Show();
+                ((Button)Find(form, "btnAbout")).PerformClick();
+                AboutBox about = Application.OpenForms.OfType<AboutBox>().Single();
+                Assert.Equal("PDFDigitalSigner", Find(about, "lblProductName").Text);
+                Assert.Equal("Version 1.0.0.0", Find(about, "lblVersion").Text);
+
+                ((Button)Find(about, "btnOK")).PerformClick();
+                Assert.True(about.IsDisposed);
+            }
+        }
+    }
+}
