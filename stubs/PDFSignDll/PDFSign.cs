@@ -124,6 +124,7 @@ namespace PDFSignDll
                 appearance.SignatureGraphic = iTextSharp.text.Image.GetInstance(SignatureImage);
                 appearance.Render = PdfSignatureAppearance.SignatureRender.GraphicAndDescription;
                 appearance.Layer2Text = SignatureText;
+                appearance.Acro6Layers = true;
                 appearance.RunDirection = (TextDirection == TextDirection.RightToLeft) ? PdfWriter.RUN_DIRECTION_RTL : PdfWriter.RUN_DIRECTION_LTR;
 
                 if (SignatureToAllPages)

@@ -27,6 +27,8 @@ namespace PDFDigitalSigner.Tests
 
             Assert.Equal(0, RunSigner("u"));
             Assert.Null(Registry.ClassesRoot.OpenSubKey("PDFSignerTest.Document\\shell\\PDFDigitalSigner"));
+            Registry.ClassesRoot.DeleteSubKeyTree("PDFSignerTest.Document");
+            Registry.ClassesRoot.DeleteSubKeyTree(".pdf");
         }
 
         [Fact]
