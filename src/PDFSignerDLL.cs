@@ -17,9 +17,11 @@ namespace PDFSignerDLL
         {
             try
             {
-                WebClient client = new WebClient();
-                byte[] signed = client.UploadData("http://" + host + ":" + port + "/" + Uri.EscapeDataString(channel), File.ReadAllBytes(sFilePath));
-                File.WriteAllBytes(sFilePath, signed);
+                using (WebClient client = new WebClient())
+                {
+                    byte[] signed = client.UploadData("http://" + host + ":" + port + "/" + Uri.EscapeDataString(channel), File.ReadAllBytes(sFilePath));
+                    File.WriteAllBytes(sFilePath, signed);
+                }
                 return true;
             }
             catch (Exception)

@@ -14,11 +14,6 @@ namespace PDFDigitalSigner.Tests
             File.Delete(HostSettings);
         }
 
-        static Control Find(Form form, string name)
-        {
-            return form.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void ApplySavesTheChangedFieldAndANewWindowShowsIt()
         {

@@ -83,9 +83,9 @@ namespace PDFDigitalSigner.Tests
             using (frmSettings form = new frmSettings())
             {
                 form.Show();
-                form.Controls.Find("cmbCert", true)[0].Text = CertName;
-                form.Controls.Find("txtImagePath", true)[0].Text = ImageLine.Substring("Image Path=".Length);
-                ((System.Windows.Forms.Button)form.Controls.Find("cmdApply", true)[0]).PerformClick();
+                Find(form, "cmbCert").Text = CertName;
+                Find(form, "txtImagePath").Text = ImageLine.Substring("Image Path=".Length);
+                ((System.Windows.Forms.Button)Find(form, "cmdApply")).PerformClick();
             }
 
             Assert.True(PDFSignerDLL.PDFSignerDLL.Sign(pdf));

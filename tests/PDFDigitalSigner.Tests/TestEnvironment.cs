@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using iTextSharp.text;
@@ -37,6 +38,11 @@ namespace PDFDigitalSigner.Tests
             store.Close();
             Assert.Equal(0, Run("certmgr", "-importKey -c -p test My \"" + pfx + "\""));
             s_Installed = true;
+        }
+
+        public static Control Find(Form form, string name)
+        {
+            return form.Controls.Find(name, true).Single();
         }
 
         public static int Run(string file, string arguments)
