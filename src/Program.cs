@@ -4,6 +4,8 @@ using FileOps;
 using PDFSignDll;
 using System.Drawing;
 using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 using System.Security.Cryptography.X509Certificates;
 
 namespace PDFDigitalSigner
@@ -148,9 +150,9 @@ namespace PDFDigitalSigner
                     return false;
                 }
 
-                // "%1" is quoted so a path with spaces arrives as one argument. The menu entry
-                // therefore runs the one-argument path, which signs using PDFSigner.ini.
-                Ret = RU.Write(RootValue + "\\shell\\" + "PDFDigitalSigner\\command", ExecutablePath + " \"%1\"");
+                // The executable's path and "%1" are quoted so paths with spaces arrive whole. The
+                // menu entry therefore runs the one-argument path, which signs using PDFSigner.ini.
+                Ret = RU.Write(RootValue + "\\shell\\" + "PDFDigitalSigner\\command", "\"" + ExecutablePath + "\" \"%1\"");
                 if (!Ret)
                 {
                     return false;
@@ -170,7 +172,7 @@ namespace PDFDigitalSigner
             string SettingsPath = Application.StartupPath + "\\PDFSigner.ini";
 
             sCertName = INIUtility.INIRead(SettingsPath, "Common", "Certificate Name", "");
-            sPIN = INIUtility.INIRead(SettingsPath, "Common", "Card PIN", "");
+            sPIN = UnprotectPIN(INIUtility.INIRead(SettingsPath, "Common", "Card PIN", ""));
             sLeft = INIUtility.INIRead(SettingsPath, "Common", "Left", "0");
             sTop = INIUtility.INIRead(SettingsPath, "Common", "Top", "0");
             sWidth = INIUtility.INIRead(SettingsPath, "Common", "Width", "50");
@@ -191,6 +193,21 @@ namespace PDFDigitalSigner
             sSucMsg = INIUtility.INIRead(SettingsPath, "Common", "Successful Sign Message", "");
             sFailMsg = INIUtility.INIRead(SettingsPath, "Common", "Failed Sign Message", "");
         }        
+
+        // The card PIN is saved in PDFSigner.ini encrypted for the current user (Base64 of
+        // ProtectedData). A value that does not decrypt, as a PIN saved in plain text before, is
+        // used as it stands.
+        internal static string UnprotectPIN(string sStored)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(sStored), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                return sStored;
+            }
+        }
 
         static bool SignDoc(string DocIn, string host, uint port, string channel)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -45,7 +46,12 @@ namespace PDFDigitalSigner
                 if (dlgOpenFile.ShowDialog() == DialogResult.OK)
                 {
                     pbImage.SizeMode = PictureBoxSizeMode.Zoom;
+                    Image imgOld = pbImage.Image;
                     pbImage.Image = new Bitmap(dlgOpenFile.FileName);
+                    if (imgOld != null)
+                    {
+                        imgOld.Dispose();
+                    }
                     txtImagePath.Text = dlgOpenFile.FileName;
 
                 }
@@ -76,7 +82,7 @@ namespace PDFDigitalSigner
             foreach (X509Certificate2 cert in store.Certificates)
             {
                 String name = cert.GetNameInfo(X509NameType.DnsName, false);
-                if (cmbCert.FindString(name) == -1)
+                if (cmbCert.FindStringExact(name) == -1)
                 {
                     cmbCert.Items.Add(name);
                 }
@@ -85,14 +91,14 @@ namespace PDFDigitalSigner
             string sSettingsFile=Application.StartupPath + "\\PDFSigner.ini";
 
             cmbCert.Text = INIUtility.INIRead(sSettingsFile, "Common", "Certificate Name", "");
-            txtPIN.Text = INIUtility.INIRead(sSettingsFile, "Common", "Card PIN", "");
+            txtPIN.Text = Program.UnprotectPIN(INIUtility.INIRead(sSettingsFile, "Common", "Card PIN", ""));
             txtLeft.Text = INIUtility.INIRead(sSettingsFile, "Common", "Left", "0");
             txtTop.Text = INIUtility.INIRead(sSettingsFile, "Common", "Top", "0");
             txtWidth.Text = INIUtility.INIRead(sSettingsFile, "Common", "Width", "50");
             txtHeight.Text = INIUtility.INIRead(sSettingsFile, "Common", "Height", "50");
 
             txtImagePath.Text = INIUtility.INIRead(sSettingsFile, "Common", "Image Path", "");
-            if (txtImagePath.Text.Length > 0) // there is an image in path
+            if (File.Exists(txtImagePath.Text)) // there is an image in path
             {
                 pbImage.SizeMode = PictureBoxSizeMode.Zoom;
                 pbImage.Image = new Bitmap(txtImagePath.Text);
@@ -157,8 +163,8 @@ namespace PDFDigitalSigner
             {
                 chkLastPage.Checked = false;
                 chkAllPages.Enabled = true;
-                txtPage.Enabled = true;
-                lblPage.Enabled = true;
+                txtPage.Enabled = !chkAllPages.Checked;
+                lblPage.Enabled = !chkAllPages.Checked;
             }
 
             string sSigPos = INIUtility.INIRead(sSettingsFile, "Common", "Signature Image Position", "0");
@@ -182,7 +188,7 @@ namespace PDFDigitalSigner
             string sSettingsFile = Application.StartupPath + "\\PDFSigner.ini";
 
             INIUtility.INIWrite(sSettingsFile, "Common", "Certificate Name", cmbCert.Text);
-            INIUtility.INIWrite(sSettingsFile, "Common", "Card PIN", txtPIN.Text);
+            INIUtility.INIWrite(sSettingsFile, "Common", "Card PIN", Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(txtPIN.Text), null, DataProtectionScope.CurrentUser)));
             INIUtility.INIWrite(sSettingsFile, "Common", "Left", txtLeft.Text);
             INIUtility.INIWrite(sSettingsFile, "Common", "Top", txtTop.Text);
             INIUtility.INIWrite(sSettingsFile, "Common", "Width", txtWidth.Text);
@@ -317,6 +323,7 @@ namespace PDFDigitalSigner
             {
                 txtPath.Text = dlg.FileName;
             }
+            dlg.Dispose();
         }
 
         private void btnSign_Click(object sender, EventArgs e)

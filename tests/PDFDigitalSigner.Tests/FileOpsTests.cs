@@ -22,7 +22,7 @@ namespace PDFDigitalSigner.Tests
             using (RegistryKey verb = Registry.ClassesRoot.OpenSubKey("PDFSignerTest.Document\\shell\\PDFDigitalSigner"))
             {
                 Assert.Equal("Digitally Sign File", verb.GetValue(""));
-                Assert.Equal(Path.Combine(OutDir, "PDFDigitalSigner.exe") + " \"%1\"", verb.OpenSubKey("command").GetValue(""));
+                Assert.Equal("\"" + Path.Combine(OutDir, "PDFDigitalSigner.exe") + "\" \"%1\"", verb.OpenSubKey("command").GetValue(""));
             }
 
             Assert.Equal(0, RunSigner("u"));

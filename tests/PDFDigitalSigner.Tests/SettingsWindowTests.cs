@@ -25,6 +25,9 @@ namespace PDFDigitalSigner.Tests
                 Assert.False(Find(form, "cmdApply").Enabled);
 
                 Find(form, "txtReason").Text = "Approved";
+                Find(form, "txtPIN").Text = "1234";
+                // A stamp image that has since been moved must not keep the window from opening.
+                Find(form, "txtImagePath").Text = Path.Combine(OutDir, "moved.png");
                 Assert.True(Find(form, "cmdApply").Enabled);
                 Assert.False(Find(form, "btnSign").Enabled);
                 ((Button)Find(form, "cmdApply")).PerformClick();
@@ -32,10 +35,12 @@ namespace PDFDigitalSigner.Tests
             }
 
             Assert.Contains("Signing Reason=Approved", File.ReadAllLines(HostSettings));
+            Assert.DoesNotContain("1234", File.ReadAllText(HostSettings));
             using (frmSettings form = new frmSettings())
             {
                 form.Show();
                 Assert.Equal("Approved", Find(form, "txtReason").Text);
+                Assert.Equal("1234", Find(form, "txtPIN").Text);
             }
         }
 
