@@ -204,7 +204,7 @@ namespace PDFDigitalSigner
             this.txtReason.Name = "txtReason";
             this.txtReason.Size = new System.Drawing.Size(131, 20);
             this.txtReason.TabIndex = 12;
-            this.txtReason.TextChanged += new System.EventHandler(this.textBox5_TextChanged);
+            this.txtReason.TextChanged += new System.EventHandler(this.txtReason_TextChanged);
             // 
             // txtPage
             // 

@@ -24,7 +24,7 @@ namespace PDFDigitalSigner
                         
         }
       
-        private void textBox5_TextChanged(object sender, EventArgs e)
+        private void txtReason_TextChanged(object sender, EventArgs e)
         {
             m_bChanged = true;
             ChangeButtonsStatus();
