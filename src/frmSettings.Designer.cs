@@ -51,8 +51,8 @@ namespace PDFDigitalSigner
             this.chkLastPage = new System.Windows.Forms.CheckBox();
             this.cmbCert = new System.Windows.Forms.ComboBox();
             this.btnSign = new System.Windows.Forms.Button();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.grTestSign = new System.Windows.Forms.GroupBox();
+            this.btnBrowsePDF = new System.Windows.Forms.Button();
             this.txtPath = new System.Windows.Forms.TextBox();
             this.grSignVisible = new System.Windows.Forms.GroupBox();
             this.chkDate = new System.Windows.Forms.CheckBox();
@@ -61,7 +61,7 @@ namespace PDFDigitalSigner
             this.rbAndText = new System.Windows.Forms.RadioButton();
             this.rbNoText = new System.Windows.Forms.RadioButton();
             ((System.ComponentModel.ISupportInitialize)(this.pbImage)).BeginInit();
-            this.groupBox1.SuspendLayout();
+            this.grTestSign.SuspendLayout();
             this.grSignVisible.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -381,27 +381,27 @@ namespace PDFDigitalSigner
             this.btnSign.UseVisualStyleBackColor = true;
             this.btnSign.Click += new System.EventHandler(this.btnSign_Click);
             // 
-            // groupBox1
+            // grTestSign
             // 
-            this.groupBox1.Controls.Add(this.button1);
-            this.groupBox1.Controls.Add(this.btnSign);
-            this.groupBox1.Controls.Add(this.txtPath);
-            this.groupBox1.Location = new System.Drawing.Point(14, 459);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(674, 55);
-            this.groupBox1.TabIndex = 31;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Test Sign";
+            this.grTestSign.Controls.Add(this.btnBrowsePDF);
+            this.grTestSign.Controls.Add(this.btnSign);
+            this.grTestSign.Controls.Add(this.txtPath);
+            this.grTestSign.Location = new System.Drawing.Point(14, 459);
+            this.grTestSign.Name = "grTestSign";
+            this.grTestSign.Size = new System.Drawing.Size(674, 55);
+            this.grTestSign.TabIndex = 31;
+            this.grTestSign.TabStop = false;
+            this.grTestSign.Text = "Test Sign";
             // 
-            // button1
+            // btnBrowsePDF
             // 
-            this.button1.Location = new System.Drawing.Point(551, 16);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(33, 23);
-            this.button1.TabIndex = 31;
-            this.button1.Text = "...";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnBrowsePDF.Location = new System.Drawing.Point(551, 16);
+            this.btnBrowsePDF.Name = "btnBrowsePDF";
+            this.btnBrowsePDF.Size = new System.Drawing.Size(33, 23);
+            this.btnBrowsePDF.TabIndex = 31;
+            this.btnBrowsePDF.Text = "...";
+            this.btnBrowsePDF.UseVisualStyleBackColor = true;
+            this.btnBrowsePDF.Click += new System.EventHandler(this.btnBrowsePDF_Click);
             // 
             // txtPath
             // 
@@ -507,7 +507,7 @@ namespace PDFDigitalSigner
             this.Controls.Add(this.btnAbout);
             this.Controls.Add(this.grSignVisible);
             this.Controls.Add(this.chkVisible);
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.grTestSign);
             this.Controls.Add(this.cmbCert);
             this.Controls.Add(this.cmdApply);
             this.Controls.Add(this.btnCancel);
@@ -524,8 +524,8 @@ namespace PDFDigitalSigner
             this.Text = "PDFSigner Settings";
             this.Load += new System.EventHandler(this.frmSettings_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pbImage)).EndInit();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.grTestSign.ResumeLayout(false);
+            this.grTestSign.PerformLayout();
             this.grSignVisible.ResumeLayout(false);
             this.grSignVisible.PerformLayout();
             this.ResumeLayout(false);
@@ -567,8 +567,8 @@ namespace PDFDigitalSigner
         private System.Windows.Forms.CheckBox chkLastPage;
         private System.Windows.Forms.ComboBox cmbCert;
         private System.Windows.Forms.Button btnSign;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.GroupBox grTestSign;
+        private System.Windows.Forms.Button btnBrowsePDF;
         private System.Windows.Forms.TextBox txtPath;
         private System.Windows.Forms.GroupBox grSignVisible;
         private System.Windows.Forms.CheckBox chkDate;

@@ -314,7 +314,7 @@ namespace PDFDigitalSigner
             ChangeButtonsStatus();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnBrowsePDF_Click(object sender, EventArgs e)
         {
             OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = "PDF Files|*.pdf";
