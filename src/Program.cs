@@ -111,8 +111,6 @@ namespace PDFDigitalSigner
                     return false;
                 }
 
-                string ExecutablePath = Application.ExecutablePath;
-
                 Ret = RU.DeleteSubKeyTree(RootValue + "\\shell\\" + "PDFDigitalSigner");
                 if (!Ret)
                 {
@@ -211,9 +209,7 @@ namespace PDFDigitalSigner
 
         static bool SignDoc(string DocIn, string host, uint port, string channel)
         {
-            var ok = PDFSignerDLL.PDFSignerDLL.Sign(DocIn, host, port, channel);
-
-            return ok;
+            return PDFSignerDLL.PDFSignerDLL.Sign(DocIn, host, port, channel);
         }
 
         internal static bool SignDoc(string sFilePath)
@@ -275,11 +271,6 @@ namespace PDFDigitalSigner
                     // code -1.
                     File.WriteAllBytes(sFilePath, objPDFSign.ApplyDigitalSignature());
                     objPDFSign.LoadPDFDocument(File.ReadAllBytes(sFilePath));
-
-                    for (int k = 0; k < objPDFSign.DocumentProperties.DigitalSignatures.Count; k++)
-                    {
-                        var signature = objPDFSign.DocumentProperties.DigitalSignatures[k];
-                    }
 
                     return true;
                 }

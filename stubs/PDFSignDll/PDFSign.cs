@@ -3,7 +3,6 @@
 // to iTextSharp.LGPLv2.Core. There is no card reader here and a software key needs no PIN, so
 // SmartCardPIN is only kept.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Security.Cryptography;
@@ -41,15 +40,12 @@ namespace PDFSignDll
         public DocumentProperties(PdfReader Reader)
         {
             m_Reader = Reader;
-            DigitalSignatures = Reader.AcroFields.GetSignatureNames();
         }
 
         public int NumberOfPages
         {
             get { return m_Reader.NumberOfPages; }
         }
-
-        public IList<string> DigitalSignatures { get; private set; }
 
         public Point DocumentPageSize(int Page)
         {
